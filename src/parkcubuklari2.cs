@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Reports to the truck's hareket when anything enters or leaves this zone.
+/// </summary>
+public class parkcubuklari2 : MonoBehaviour {
+	private hareket script;
+	public GameObject araba;
+	// Use this for initialization
+	void Start () {
+		script=(hareket) araba.GetComponent("hareket");
+	}
+	
+	void OnTriggerEnter(Collider other) {
+		script.p2onay();
+	}
+	void OnTriggerExit(Collider other) {
+		script.p2iptal();
+	}
+}

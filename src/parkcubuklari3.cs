@@ -1,0 +1,19 @@
+using UnityEngine;
+
+/// <summary>
+/// Reports to the truck's hareket when anything enters or leaves this zone.
+/// </summary>
+public class parkcubuklari3 : MonoBehaviour {
+	private hareket script;
+	public GameObject araba;
+	void Start () {
+		script=(hareket) araba.GetComponent("hareket");
+	}
+	
+	void OnTriggerEnter(Collider other) {
+		script.p3onay();
+	}
+	void OnTriggerExit(Collider other) {
+		script.p3iptal();
+	}
+}
