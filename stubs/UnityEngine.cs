@@ -107,5 +107,5 @@ public static class Time {
 		Send("OnGUI");
 		Input.keys.Clear();
 	}
-	static void Send(string method) { foreach (var g in GameObject.all.ToArray()) if (g.active) g.SendMessage(method); }
+	static void Send(string method) { foreach (var g in GameObject.all) if (g.active) g.SendMessage(method); }
 }
