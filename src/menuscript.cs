@@ -15,7 +15,7 @@ public class menuscript : MonoBehaviour {
 	/// Touch latch. 0 means no finger was down last frame, so only the first frame of a touch acts.
 	/// Holding a finger does not repeat the action.
 	/// </summary>
-	private int deger;
+	private int basili;
 	public Texture reklam;
 	public Texture carpi;
 	public GameObject removeObject;
@@ -37,7 +37,7 @@ public class menuscript : MonoBehaviour {
 		}
 		if (Input.touchCount>0)
 		{
-			if(deger==0)
+			if(basili==0)
 			{
 				RaycastHit hit=new RaycastHit();
 			 	if(Physics.Raycast(kamera.ScreenPointToRay(new Vector3(Input.GetTouch(0).position.x,Input.GetTouch(0).position.y,0)),out hit,100))
@@ -102,11 +102,11 @@ public class menuscript : MonoBehaviour {
 				 	}
 				 }		
 			}
-			deger=1;
+			basili=1;
 		}
 		
 		else
-		{deger=0;}
+		{basili=0;}
 	}
 	void OnGUI()
 	{
